@@ -1,0 +1,14 @@
+using UnityEngine;
+using ChartboostSDK;
+
+public class AdNetworks : MonoBehaviour {
+
+	public void ShowInterstitial()
+	{
+		Chartboost.showInterstitial (CBLocation.HomeScreen);
+	}
+
+
+
+	
+}

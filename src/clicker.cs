@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class clicker : MonoBehaviour {
+
+	public void newLevel(string scenename)
+	{
+		Application.LoadLevel(scenename);
+	}
+
+}

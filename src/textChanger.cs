@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class textChanger : MonoBehaviour {
+	
+	void Start ()	{
+		gameObject.GetComponent<UnityEngine.UI.Text>().text = Application.loadedLevelName;
+
+	}
+}
