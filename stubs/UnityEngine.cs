@@ -211,7 +211,7 @@ namespace UnityEngine {
 		public static void OpenURL(string url) { Console.WriteLine("open " + url); }
 
 		static void Each(IEnumerable<Component> scripts, string method) {
-			foreach (var c in scripts.ToList()) if (c.gameObject.live) GameObject.Call(c, method);
+			foreach (var c in scripts) if (c.gameObject.live) GameObject.Call(c, method);
 		}
 
 		static IEnumerable<Component> Live() { return GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components).ToList(); }
