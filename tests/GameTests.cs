@@ -21,6 +21,8 @@ public class GameTests {
 
 	static int Count(string output, string text) { return Regex.Matches(output, Regex.Escape(text)).Count; }
 
+	static string Scores(string output) { return string.Concat(Regex.Matches(output, @"Score: Score : (\d)").Select(m => m.Groups[1].Value)); }
+
 	static float[] At(string show, string name) {
 		var m = Regex.Match(show, name + @" at (\S+),(\S+)");
 		return new[] { float.Parse(m.Groups[1].Value), float.Parse(m.Groups[2].Value) };
@@ -56,19 +58,19 @@ public class GameTests {
 	[Fact]
 	public void HockeyScoreCountsEnemiesAndGoalsMoveTheLevel() {
 		var o = Play(Hockey + "hit Ball Goal2; wait 4; show; click Controller onRestartBtn; hit Ball Goal1; wait 4; show; hit Ball Goal1; wait 4; hit Ball Goal2; wait 4; show");
-		Assert.Equal("101", string.Concat(Regex.Matches(o, @"Score: Score : (\d)").Select(m => m.Groups[1].Value)));
+		Assert.Equal("101", Scores(o));
 		Assert.Equal(2, Count(o, "Enemy1 at"));
 		Assert.Equal(3, Count(o, "Best Score : 1"));
-		Assert.Single(Regex.Matches(o, "report"));
+		Assert.Equal(1, Count(o, "report"));
 		Assert.Contains("report 1 to YOUR_ENDLESS_HOCKEY_LEADERBOARD_ID", o);
 	}
 
 	[Fact]
 	public void ShootoutGoalAddsAPointAndSixSecondsAfterATouchTakeOneOff() {
 		var o = Play(Shootout + "hit Ball Goal2; wait 4; hit Player Ball; wait 5.9; show; wait 0.2; show; wait 7; hit Player Ball; wait 6.1; show");
-		Assert.Equal("100", string.Concat(Regex.Matches(o, @"Score: Score : (\d)").Select(m => m.Groups[1].Value)));
+		Assert.Equal("100", Scores(o));
 		Assert.Equal(4, Count(o, "scene Endless Shootout"));
-		Assert.Single(Regex.Matches(o, "report"));
+		Assert.Equal(1, Count(o, "report"));
 		Assert.Contains("report 1 to YOUR_ENDLESS_SHOOTOUT_LEADERBOARD_ID", o);
 	}
 
