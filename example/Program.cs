@@ -98,7 +98,7 @@ class Program {
 				b.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = a });
 				break;
 			case "wait":
-				for (int n = (int)Math.Round(float.Parse(w[1]) / Time.deltaTime); n > 0; n--) Application.Frame();
+				for (int n = (int)Math.Round(float.Parse(w[1]) / Time.fixedDeltaTime); n > 0; n--) Application.Frame();
 				break;
 			case "show":
 				Console.WriteLine("== " + Application.loadedLevelName);

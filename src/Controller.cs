@@ -21,7 +21,7 @@ public class Controller : MonoBehaviour
 		} else {
 			bestScore = PlayerPrefs.GetInt ("Endless_Shootout_best_score", 0);
 			bestScoreTxt.text = "Best Score : " + bestScore;
-			// Score is static, so in shootout it keeps its value across scene loads and is shown
+			// Score is static, so in shootout it keeps its value across the reloads of a run and is shown
 			// as is.
 			ScoreTxt.text = "Score : " + score;
 		}
@@ -82,16 +82,22 @@ public class Controller : MonoBehaviour
 	public void onResumeBtn(){
 		pauseScreen.SetActive (false);
 		isGamePause = false;
+		Time.timeScale = 1;
 	}
 
 	public void onRestartBtn(){
-		// The pause flag is static and outlives the scene, so clear it before reloading.
+		// The pause flag, the time scale and the score are static and outlive the scene, so clear
+		// them before reloading.
 		isGamePause = false;
+		Time.timeScale = 1;
+		score = 0;
 		Application.LoadLevel (Application.loadedLevel);
 	}
 
 	public void onMenuBtn(){
 		isGamePause = false;
+		Time.timeScale = 1;
+		score = 0;
 		Application.LoadLevel (0);
 	}
 
@@ -101,5 +107,6 @@ public class Controller : MonoBehaviour
 			AppAdvisory.SharingSystem.VSSHARE.DOOpenScreenshotButton ();
 		}
 		isGamePause = true;
+		Time.timeScale = 0;
 	}
 }

@@ -12,6 +12,7 @@ public class TakeAndSendScreenshotFromScript : MonoBehaviour {
         VSSHARE.OnScreenshotTaken += AppAdvisory_SharingSystem_VSSHARE_OnScreenshotTaken;
     }
     void AppAdvisory_SharingSystem_VSSHARE_OnScreenshotTaken(Texture2D tex) {
+        VSSHARE.OnScreenshotTaken -= AppAdvisory_SharingSystem_VSSHARE_OnScreenshotTaken;
         VSSHARE.DOShareScreenshot(VSSHARE.customShareText, ShareType.Native);
     }
 }

@@ -184,7 +184,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float deltaTime = 0.02f, time;
+		public static float fixedDeltaTime = 0.02f, timeScale = 1, deltaTime = 0.02f, time;
 	}
 
 	public static class Random {
@@ -225,7 +225,8 @@ namespace UnityEngine {
 
 		public static void Frame() {
 			Wake();
-			Each(Live(), "FixedUpdate");
+			Time.deltaTime = Time.fixedDeltaTime * Time.timeScale;
+			if (Time.deltaTime > 0 && next < 0) Each(Live(), "FixedUpdate");
 			Each(Live(), "Update");
 			foreach (var b in Live().OfType<Rigidbody2D>()) {
 				b.transform.position.x += b.velocity.x * Time.deltaTime;

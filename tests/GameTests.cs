@@ -67,9 +67,9 @@ public class GameTests {
 
 	[Fact]
 	public void ShootoutGoalAddsAPointAndSixSecondsAfterATouchTakeOneOff() {
-		var o = Play(Shootout + "hit Ball Goal2; wait 4; hit Player Ball; wait 5.9; show; wait 0.2; show; wait 7; hit Player Ball; wait 6.1; show");
-		Assert.Equal("100", Scores(o));
-		Assert.Equal(4, Count(o, "scene Endless Shootout"));
+		var o = Play(Shootout + "hit Ball Goal2; wait 4; hit Player Ball; wait 5.9; show; wait 0.2; show; wait 7; hit Player Ball; wait 6.1; show; hit Ball Goal2; wait 4; click Controller onRestartBtn; show");
+		Assert.Equal("1000", Scores(o));
+		Assert.Equal(6, Count(o, "scene Endless Shootout"));
 		Assert.Equal(1, Count(o, "report"));
 		Assert.Contains("report 1 to YOUR_ENDLESS_SHOOTOUT_LEADERBOARD_ID", o);
 	}
@@ -94,12 +94,13 @@ public class GameTests {
 
 	[Fact]
 	public void PauseHoldsTheEnemiesAndItsButtonsDoTheirPart() {
-		var o = Play(Level1 + "click Controller onPauseBtn; wait 1; show; click Controller onResumeBtn; wait 1; show; click Controller onCameraBtn; click Controller onPauseBtn; click Controller onRestartBtn; wait 1; show; click Controller onMenuBtn");
-		Assert.Equal(1, Count(o, "PauseScreen"));
-		Assert.Equal(1, Count(o, "Enemy1 at -2.00,3.00"));
-		Assert.Equal(1, Count(o, "screenshot button shown"));
+		var o = Play(Level1 + "click Controller onPauseBtn; axis Horizontal 1; wait 11; show; click Controller onResumeBtn; wait 1; show; click Controller onCameraBtn; click Controller onPauseBtn; click Controller onRestartBtn; wait 1; show; click Controller onPauseBtn; click Controller onMenuBtn; wait 3; click Menu OnEndlessShotoutBtn; show");
+		Assert.Contains("PauseScreen\n  Title: Endless Hockey\n  sounds\n  Player at 0.00,-3.00\n", o);
+		Assert.DoesNotContain("Clone", o);
+		Assert.Equal(2, Count(o, "Enemy1 at -2.00,3.00"));
+		Assert.Equal(2, Count(o, "screenshot button shown"));
 		Assert.Contains("screenshot taken\nscreenshot button shown\n", o);
-		Assert.EndsWith("scene Splash\n", o);
+		Assert.Contains("scene Splash\nscene Menu\nscene Endless Shootout\n== Endless Shootout\n  music\n  Controller\n  Score: Score : 0\n", o);
 	}
 
 	[Fact]
