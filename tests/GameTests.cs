@@ -97,6 +97,7 @@ public class GameTests {
 		var o = Play(Level1 + "click Controller onPauseBtn; axis Horizontal 1; wait 11; show; click Controller onResumeBtn; wait 1; show; click Controller onCameraBtn; click Controller onPauseBtn; click Controller onRestartBtn; wait 1; show; click Controller onPauseBtn; click Controller onMenuBtn; wait 3; click Menu OnEndlessShotoutBtn; show");
 		Assert.Contains("PauseScreen\n  Title: Endless Hockey\n  sounds\n  Player at 0.00,-3.00\n", o);
 		Assert.DoesNotContain("Clone", o);
+		Assert.Equal(1, Count(o, "PauseScreen"));
 		Assert.Equal(2, Count(o, "Enemy1 at -2.00,3.00"));
 		Assert.Equal(2, Count(o, "screenshot button shown"));
 		Assert.Contains("screenshot taken\nscreenshot button shown\n", o);
